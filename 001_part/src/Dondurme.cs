@@ -5,6 +5,7 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class Dondurme : MonoBehaviour {
+	public float k;
 	public void Start () {
 
 	}

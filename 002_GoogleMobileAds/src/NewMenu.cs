@@ -278,6 +278,7 @@ public class NewMenu : MonoBehaviour {
             // Only an owned car starts the game. Otherwise the click does nothing.
             if ((carState == 1))
             {
+                UIControl.carNumber = selectedCar;
                 Application.LoadLevel(1);
             }   
         }
