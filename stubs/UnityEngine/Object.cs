@@ -177,6 +177,11 @@ namespace UnityEngine
 			return (T)GetComponent (typeof(T));
 		}
 
+		public T[] GetComponents<T> () where T : Component
+		{
+			return components.FindAll (c => c is T).ConvertAll (c => (T)c).ToArray ();
+		}
+
 		public Component GetComponent (Type type)
 		{
 			return components.Find (c => type.IsInstanceOfType (c));
