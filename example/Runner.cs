@@ -24,7 +24,7 @@ public static class Runner
 	}
 
 	// Build index 0 is the menu, 1 (or the name "Level") the level select, 2 and up the game.
-	static void Load (string level)
+	public static void Load (string level)
 	{
 		int index;
 		string scene = !int.TryParse (level, out index) ? (level == "Level" ? "levelselect" : level)

@@ -180,7 +180,7 @@ public static class Scenes
 				car.AddComponent<MyCarCollision> ();
 			helper.carList.Add (car);
 		}
-		Obj ("StartPosition");
+		Obj ("StartPosition", 0, 0, -5);
 		Obj ("Park", 0, 0, 20);
 		foreach (string wheel in new[] { "WheelFL", "WheelFR", "WheelRL", "WheelRR" })
 			Obj (wheel).AddComponent<WheelCollider> ();
