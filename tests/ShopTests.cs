@@ -7,7 +7,7 @@ public class ShopTests : Play
 	[Fact]
 	public void ShowroomBrowsesBuysAndHandsTheCarToTheGame ()
 	{
-		NewMenu.selectedCar = 0;
+		NewMenu.selectedCar = UIControl.carNumber = 0;
 		string printed = Run ("showroom", "pref Cash 5000", "frame", "click 700 240", "frame", "click 700 240", "frame", "frame");
 		Assert.Contains ("button \"2000\" on Price", printed);
 		Then ("click 400 60", "frame", "frame");
