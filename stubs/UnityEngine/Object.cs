@@ -71,7 +71,6 @@ namespace UnityEngine
 
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public Renderer renderer { get { return GetComponent<Renderer> (); } }
 		public AudioSource audio { get { return GetComponent<AudioSource> (); } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody> (); } }
@@ -224,7 +223,7 @@ namespace UnityEngine
 
 		// Scene objects have no parents here, so local and world rotation are one.
 		public Quaternion localRotation { get { return rotation; } set { rotation = value; } }
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler (value.x, value.y, value.z); } }
+		public Vector3 eulerAngles { get { return rotation.eulerAngles; } }
 
 		public void Rotate (Vector3 eulers)
 		{
