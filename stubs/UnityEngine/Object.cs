@@ -21,9 +21,10 @@ namespace UnityEngine
 			return o != null && !o.destroyed;
 		}
 
+		// The scripts copy whole prefabs, so only GameObjects are copied here.
 		public static Object Instantiate (Object original)
 		{
-			GameObject source = original as GameObject ?? ((Component)original).gameObject;
+			GameObject source = (GameObject)original;
 			GameObject copy = new GameObject (source.name + "(Clone)");
 			copy.tag = source.tag;
 			copy.transform.position = source.transform.position;
@@ -32,15 +33,14 @@ namespace UnityEngine
 				if (!(c is Transform))
 					copy.Attach (c.CloneFor (copy));
 			copy.AwakeAll ();
-			return original is GameObject ? copy : copy.GetComponent (original.GetType ());
+			return copy;
 		}
 
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation)
 		{
-			Object copy = Instantiate (original);
-			Transform t = copy is GameObject ? ((GameObject)copy).transform : ((Component)copy).transform;
-			t.position = position;
-			t.rotation = rotation;
+			GameObject copy = (GameObject)Instantiate (original);
+			copy.transform.position = position;
+			copy.transform.rotation = rotation;
 			return copy;
 		}
 
