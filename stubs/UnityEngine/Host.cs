@@ -151,7 +151,7 @@ namespace UnityEngine
 			foreach (KeyValuePair<MonoBehaviour, IEnumerator> r in coroutines.ToArray ())
 				if (!r.Key || !r.Value.MoveNext ())
 					coroutines.Remove (r);
-			foreach (MonoBehaviour b in Live ())
+			foreach (MonoBehaviour b in live)
 				if (Runs (b) && b.started)
 					b.Send ("OnGUI");
 			foreach (GameObject go in scene)
