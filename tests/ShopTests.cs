@@ -21,20 +21,20 @@ public class ShopTests : Play
 	}
 
 	[Fact]
-	public void ShowroomBuysOnlyAboveThePriceStartsOnlyOwnedCarsAndWraps ()
+	public void ShowroomBuysOnlyWhatCashCoversStartsOnlyOwnedCarsAndWraps ()
 	{
 		NewMenu.selectedCar = 0;
-		Run ("showroom", "pref Cash 1000", "frame", "click 700 240", "frame", "click 400 60", "frame");
+		Run ("showroom", "pref Cash 999", "frame", "click 700 240", "frame", "click 400 60", "frame");
 		Assert.Equal (0, Pref ("car1"));
-		Assert.Equal (1000, Pref ("Cash"));
+		Assert.Equal (999, Pref ("Cash"));
 		Assert.DoesNotContain ("LoadLevel", Then ("click 400 440", "frame"));
 		Then ("click 50 240", "frame", "click 50 240", "frame", "frame");
 		Assert.True (Drew ("button \"4000\" on Price"));
 		Then ("click 700 240", "frame", "frame");
 		Assert.True (Drew ("on Owned"));
-		Run ("showroom", "pref Cash 1001", "frame", "click 700 240", "frame", "click 400 60", "frame");
+		Run ("showroom", "pref Cash 1000", "frame", "click 700 240", "frame", "click 400 60", "frame");
 		Assert.Equal (1, Pref ("car1"));
-		Assert.Equal (1, Pref ("Cash"));
+		Assert.Equal (0, Pref ("Cash"));
 	}
 
 	[Fact]
@@ -61,10 +61,10 @@ public class ShopTests : Play
 	}
 
 	[Fact]
-	public void CarMenuBuysOnlyLockedCarsAboveThePriceAndWraps ()
+	public void CarMenuBuysOnlyLockedCarsThatCashCoversAndWraps ()
 	{
-		Run ("cars", "pref Cash 4000", "frame", "send UIControl BuyCar", "send UIControl PreviousCar", "frame");
-		Assert.Equal (4000, Pref ("Cash"));
+		Run ("cars", "pref Cash 3999", "frame", "send UIControl BuyCar", "send UIControl PreviousCar", "frame");
+		Assert.Equal (3999, Pref ("Cash"));
 		Assert.Equal ("4000", Get<Text> ("CarPriceText").text);
 		Assert.NotNull (GameObject.Find ("UICar5"));
 		Then ("send UIControl BuyCar", "send UIControl NextCar", "send UIControl NextCar", "frame");

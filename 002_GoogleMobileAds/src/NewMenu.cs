@@ -219,9 +219,8 @@ public class NewMenu : MonoBehaviour {
 			// for owned cars.
 			buyButtonStyle.fontSize = Screen.width/20;
 			if (GUI.Button (buyButtonRect, string.Empty + carPrice [selectedCar], buyButtonStyle)) {
-				// Strictly greater: with 1000 cash, a 1000 car cannot be bought, but with 1001 it
-				// can.
-				if(cash>carPrice[selectedCar])
+				// Cash must cover the price: with 1000 cash, a 1000 car can be bought.
+				if(cash>=carPrice[selectedCar])
 				{
 					PlayerPrefs.SetInt("car"+selectedCar,1);
 

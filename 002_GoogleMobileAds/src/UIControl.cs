@@ -1,8 +1,8 @@
 /*
  * Runs the car-select menu. Start loads saved cash and marks car 0 owned. NextCar and PreviousCar
  * switch which carList model is active and read its ownership flag from PlayerPrefs into carState.
- * BuyCar spends cash to set that flag, OnGUI redraws cash, price and p1/p2 on each pass, and
- * levels load only for an owned car.
+ * BuyCar spends cash to set that flag, OnGUI redraws cash (not while paused), price and p1/p2 on
+ * each pass, and levels load only for an owned car.
  */
 using GoogleMobileAds.Api;
 using UnityEngine;
@@ -70,7 +70,8 @@ public class UIControl : MonoBehaviour
 
     void OnGUI()
     {
-        txtMoney.text = cash + string.Empty;
+        if (!GameState)
+            txtMoney.text = cash + string.Empty;
         txtCarMoney.text = string.Empty + carPrice[currentCar];
         if (carState == 1)
         {
@@ -175,8 +176,8 @@ public class UIControl : MonoBehaviour
 
     public void BuyCar()
     {
-        // Cash must exceed the price strictly: with 1000 cash, the 1000-priced car stays locked.
-        if (cash > carPrice[currentCar] && carState == 0)
+        // Cash must cover the price: with 1000 cash, the 1000-priced car can be bought.
+        if (cash >= carPrice[currentCar] && carState == 0)
         {
             PlayerPrefs.SetInt("car" + currentCar, 1);
             // Passes the negated price, then rereads cash from myHelper rather than computing it
