@@ -22,10 +22,10 @@ public class Reklam : MonoBehaviour {
 
         // The buttons share one scaled size and are spaced with 3-pixel gaps from x = 10: at size
         // 88 they start at 10, 101 and 192.
-        ad1Pos = new Rect(10, Screen.height - adWidth - 5, adWidth, adHeight);
-        ad2Pos = new Rect(10+adWidth+3, Screen.height - adWidth - 5, adWidth, adHeight);
+        ad1Pos = new Rect(10, Screen.height - adHeight - 5, adWidth, adHeight);
+        ad2Pos = new Rect(10+adWidth+3, Screen.height - adHeight - 5, adWidth, adHeight);
 		yazi =new Rect (0,0, Screen.height/4, Screen.width*3/4);
-		ad3Pos = new Rect (10+2*adWidth+6,Screen.height - adWidth - 5, adWidth, adHeight);
+		ad3Pos = new Rect (10+2*adWidth+6,Screen.height - adHeight - 5, adWidth, adHeight);
         // Each style's background becomes its texture, so the empty-label buttons show only the
         // image.
         gs1.normal.background = ad1Texture;

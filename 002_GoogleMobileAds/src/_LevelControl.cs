@@ -46,7 +46,7 @@ public class _LevelControl : MonoBehaviour
 				udWidth *= Screen.width / screenWidth;
 				udHeight *= Screen.height / screenHeight;
 				leftPos = new Rect (10, (Screen.height - udHeight) / 2, udWidth, udHeight);
-				rightPos = new Rect (Screen.width - udHeight - 10, (Screen.height - udHeight) / 2, udWidth, udHeight);
+				rightPos = new Rect (Screen.width - udWidth - 10, (Screen.height - udHeight) / 2, udWidth, udHeight);
 		}
 	
 		void OnGUI ()
