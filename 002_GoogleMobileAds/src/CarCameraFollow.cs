@@ -99,12 +99,12 @@ public class CarCameraFollow : MonoBehaviour
 		if(cameraState)
 		{
 		cameraState=false;
-	transform.rotation = Quaternion.Euler(transform.rotation.x,transform.rotation.y-180,transform.rotation.z);
+	transform.rotation = Quaternion.Euler(transform.eulerAngles.x,transform.eulerAngles.y-180,transform.eulerAngles.z);
 		}
 		else
 		{
 		cameraState=true;
-	transform.rotation = Quaternion.Euler(transform.rotation.x,transform.rotation.y,transform.rotation.z);
+	transform.rotation = Quaternion.Euler(transform.eulerAngles.x,transform.eulerAngles.y,transform.eulerAngles.z);
 		}
 		}
 		/////// Sound Control ///////

@@ -29,7 +29,7 @@ public class MenuCarSteerAngle : MonoBehaviour {
 			deltaTime = 0.2f;
 			lastRotation = transform.rotation.eulerAngles.y;	
 		}
-		if (transform.rotation.eulerAngles.y - lastRotation > 1.0f) {
+		if (Mathf.DeltaAngle (lastRotation, transform.rotation.eulerAngles.y) > 1.0f) {
 			state2 = true;
 			// Reversing the turn direction resets the steer to 0 before it ramps again.
 			if(state1)
@@ -44,7 +44,7 @@ public class MenuCarSteerAngle : MonoBehaviour {
 				wheelAngle += Time.deltaTime * 20;
 			}
 		}
-		else if (transform.rotation.eulerAngles.y - lastRotation < -1.0f) {
+		else if (Mathf.DeltaAngle (lastRotation, transform.rotation.eulerAngles.y) < -1.0f) {
 			state1 = true;
 			if(state2)
 			{
