@@ -101,6 +101,8 @@ public class _LevelSystem : MonoBehaviour
 										PlayerPrefs.SetInt (gameTime + "1", 90);
 								}					
 						}
+						// _TouchScreenVal's Middle placement counts y from the screen's middle, so levels 1
+						// to 6 sit one box above it.
 						tempLevel.ButtonArea.x = boxSize * row;
 						tempLevel.ButtonArea.y = (boxSize * column) - (3 * boxSize);
 						tempLevel.ButtonArea.height = boxSize;
