@@ -35,8 +35,8 @@ public class CarCameraFollow : MonoBehaviour
 	soundStat = MyGameHelper.sounState;
 	//////////Sound Control/////////////
 	
-	cCameraWidth = cCameraWidth * Screen.width / 800f;
-	cCameraHeight = cCameraHeight * Screen.height / 480f;
+	cCameraWidth = cCameraWidth * Screen.width / MyGameHelper.scrWidth;
+	cCameraHeight = cCameraHeight * Screen.height / MyGameHelper.scrHeight;
 	cCameraPosition = new Rect (10, 10, cCameraWidth, cCameraHeight);
 	gsCamera.normal.background = textureKamera;
 	

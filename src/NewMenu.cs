@@ -121,10 +121,8 @@ public class NewMenu : MonoBehaviour {
 		buyButtonWidth*=Screen.width/screenWidth;
 		buyButtonHeight*=Screen.height/screenHeight;
 
-        // cCameraWidth is a float, so the int divisors still give a float: 70 on a 1600-wide
-        // screen becomes 140.
-        cCameraWidth = cCameraWidth * Screen.width / 800;
-        cCameraHeight = cCameraHeight * Screen.height / 480;
+        cCameraWidth = cCameraWidth * Screen.width / scrWidth;
+        cCameraHeight = cCameraHeight * Screen.height / scrHeight;
         cCameraPosition = new Rect(10, 10, cCameraWidth, cCameraHeight);
 
         uPos = new Rect(10, (Screen.height - udHeight) / 2, udWidth, udHeight);

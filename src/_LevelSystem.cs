@@ -66,7 +66,7 @@ public class _LevelSystem : MonoBehaviour
 	
 		private void levelCountCalculater ()
 		{
-				boxSize *= Screen.width / 800f;
+				boxSize *= Screen.width / NewMenu.scrWidth;
 				int row = 0;
 				int column = 1;
 				
