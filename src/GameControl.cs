@@ -252,7 +252,6 @@ public class GameControl : MonoBehaviour
 	}
 	void OnGUI() {
 		timePosition = new Rect (10f, timeHeight+20f, (timeWidth),(timeHeight));
-		string levelit =""+_currentLevel+"  - "+_nextLevel;
 		if (GUI.Button (timePosition, "" + rTime,gsTime)) {
 			
 			

@@ -58,8 +58,7 @@ public class _LevelSystem : MonoBehaviour
 						// level 3 loads scene 4.
 						if (levelList [i].state > 0 && levelList [i].OnTouchPress ()) {
 								PlayerPrefs.SetInt (gameCurrent, levelList [i].levelName);
-								int nextState = levelList [i].levelName + 1;
-								Application.LoadLevel (nextState);
+								Application.LoadLevel (levelList [i].levelName + 1);
 						}
 				}
 		}
